@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// this is restart button
+/// </summary>
+public class RestartButton : MonoBehaviour
+{
+	public RestartButton ()
+	{
+	}
+	void Start(){
+		
+	}
+	
+	void Update(){
+		
+	}
+
+	public void Restart(){
+		// The scene is loaded by name, so "demo" must be in the build.
+		SceneManager.LoadScene ("demo");
+	}
+}
