@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class EPower : MonoBehaviour {
 
-	GameObject enemy;
+	public GameObject enemy;
 	public int health;
 	void Start () {
 		health = (int)enemy.GetComponent<CharacterDamage> ().hitPoints;

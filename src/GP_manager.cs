@@ -572,6 +572,7 @@ public class GP_manager : MonoBehaviour
 		PlayerPref.MissionName = info.MissionName[LevelNo - 1];
 		PlayerPref.TotalEnemy = info.TotalKillInMission[LevelNo - 1];
 		Debug.Log("Totalkillenmies==  "+PlayerPref.TotalEnemy);
+		Time.timeScale = 1;
 		Application.LoadLevel(LevelNo);
 		PlayerPref.IsComeFromMenu = true;
 

@@ -109,7 +109,7 @@ public class LevelSelection : MonoBehaviour {
 			car_price_img.sprite = car_price_sprite[carmodel];
 		}
 
-		Total_coins.text = string.Empty + PlayerPrefs.GetInt ("total_coin");
+		Total_coins.text = string.Empty + PlayerPrefs.GetInt ("TotalDoller");
 
 		sliderPower.value = power[carmodel];
 		sliderspeed.value = speed[carmodel];
@@ -273,16 +273,16 @@ public class LevelSelection : MonoBehaviour {
 	}
 	public void Btn_buy(){
 
-		Total_coins.text = string.Empty + PlayerPrefs.GetInt ("total_coin");
+		Total_coins.text = string.Empty + PlayerPrefs.GetInt ("TotalDoller");
 
 		if (!is_car_buyed) {
 			// Strictly greater: a balance equal to the price is rejected.
-			if (PlayerPrefs.GetInt ("total_coin") > car_price [carmodel]) {
+			if (PlayerPrefs.GetInt ("TotalDoller") > car_price [carmodel]) {
 
-				int  buyed = PlayerPrefs.GetInt ("total_coin") - car_price [carmodel];
-				PlayerPrefs.SetInt ("total_coin", buyed);
+				int  buyed = PlayerPrefs.GetInt ("TotalDoller") - car_price [carmodel];
+				PlayerPrefs.SetInt ("TotalDoller", buyed);
 
-				Total_coins.text = string.Empty + PlayerPrefs.GetInt ("total_coin");
+				Total_coins.text = string.Empty + PlayerPrefs.GetInt ("TotalDoller");
 
 				is_car_buyed = true;
 

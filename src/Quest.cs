@@ -525,6 +525,25 @@ public class Quest:MonoBehaviour
     }
 
     /// <summary>
+    /// Claim button of a quest at 100%: its hidden sliders "No" and "Price" name the quest and its
+    /// medals. The quest is marked completed, the medals are paid, and the list and totals are shown
+    /// again.
+    /// </summary>
+    public void ClaimQuest(GameObject claim)
+    {
+        int no    = (int)claim.transform.Find("No").GetComponent<Slider>().value;
+        int price = (int)claim.transform.Find("Price").GetComponent<Slider>().value;
+
+        PlayerPrefs.SetInt("TaskCompleted"+no,1);
+        PlayerPref.TotalMedal += price;
+        PlayerPrefs.SetInt("TotalMedal", PlayerPref.TotalMedal);
+        PlayerPref.TotalQuest--;
+
+        resetQuest();
+        GameObject.Find("MM_manager").GetComponent<MM_manager>().ResetDoler();
+    }
+
+    /// <summary>
     /// Fills panel i with items[i], so the panel order follows the sort order, not the original
     /// quest number. quest and items must have the same length and order, and every panel needs all
     /// of the named children.
