@@ -34,27 +34,46 @@ public static class Program
             case "key": Host.Press(Enum.Parse<KeyCode>(words[1])); return;
             case "set": Set(words[1], words[2]); return;
             case "show": Show(Find(line.Substring(5)).transform, ""); return;
+            case "tap": Tap(line.Substring(4)); return;
         }
-        // A button click, or a message from the Android activity or the FPS framework.
+        // A button click, or a message from the FPS framework.
         var call = Regex.Match(line, @"^(.+?)\.(\w+)\((.*)\)$");
         if (!call.Success) throw new ArgumentException("not understood: " + line);
         var go = Find(call.Groups[1].Value);
         string method = call.Groups[2].Value, arg = call.Groups[3].Value;
-        object value = null;
-        if (arg.Length > 0)
-            foreach (var c in go.GetComponents<Component>())
-            {
-                var m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (m != null && m.GetParameters().Length == 1) { value = Parse(arg, m.GetParameters()[0].ParameterType); break; }
-            }
-        go.SendMessage(method, value);
+        if (method == "SetVivo" || method == "VideoHandleAds")
+            throw new ArgumentException(method + " is the activity's grant after a payment; the player can't send it");
+        string[] args = arg.Length == 0 ? new string[0] : arg.Split(',');
+        object receiver = null;
+        MethodInfo m = null;
+        foreach (var c in go.GetComponents<Component>())
+        {
+            m = Array.Find(c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic),
+                x => x.Name == method && x.GetParameters().Length == args.Length);
+            if (m != null) { receiver = c; break; }
+        }
+        var values = new object[args.Length];
+        for (int i = 0; m != null && i < args.Length; i++) values[i] = Parse(args[i].Trim(), m.GetParameters()[i].ParameterType);
+        // SendMessage carries one argument; the FPS framework calls a method of more (Amo) itself.
+        if (args.Length > 1 && m != null) m.Invoke(receiver, values);
+        else go.SendMessage(method, m != null && args.Length == 1 ? values[0] : null);
+        Host.Run(0.02f);
+    }
+
+    /// <summary>A tap on a toggle flips it, which runs what the scene wired to it.</summary>
+    static void Tap(string path)
+    {
+        var toggle = Find(path).GetComponent<Toggle>() ?? throw new ArgumentException(path + " is no toggle");
+        toggle.isOn = !toggle.isOn;
         Host.Run(0.02f);
     }
 
     /// <summary>What the FPS framework writes in play: kills, bullets, ammo, the current weapon.</summary>
     static void Set(string field, string text)
     {
-        var f = typeof(PlayerPref).GetField(field) ?? throw new ArgumentException("PlayerPref has no " + field);
+        if (Array.IndexOf(new[] { "KillEnemy", "BulletLeft", "Ammo", "CurrentWeaponName" }, field) < 0)
+            throw new ArgumentException("set writes only what the FPS framework writes in play, not " + field);
+        var f = typeof(PlayerPref).GetField(field);
         f.SetValue(null, Parse(text, f.FieldType));
     }
 
@@ -81,6 +100,8 @@ public static class Program
         if (image != null) s += " fill " + image.fillAmount.ToString(CultureInfo.InvariantCulture);
         var slider = go.GetComponent<Slider>();
         if (slider != null) s += " value " + slider.value.ToString(CultureInfo.InvariantCulture);
+        var toggle = go.GetComponent<Toggle>();
+        if (toggle != null) s += toggle.isOn ? " on" : " off";
         Console.WriteLine(s);
         foreach (Transform child in t) Show(child, indent + "  ");
     }

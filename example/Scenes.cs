@@ -133,6 +133,7 @@ public static class Scenes
         select.locks = Obj("Lock", shop);
         select.Total_coins = Txt("Coins", shop);
         select.toggle_sound = Add<Toggle>("Sound", anim.Setting.gameObject);
+        select.toggle_sound.onValueChanged.AddListener(on => select.soundonoff());
 
         var quest = Add<Quest>("Quest");
         quest.Target = new int[100];

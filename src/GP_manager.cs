@@ -116,7 +116,7 @@ public class GP_manager : MonoBehaviour
 			if (tempt <= 10) {
 				GPMain.TxtTime.color = Color.red;
 			}
-			if (tempt <= 0) {
+			if (tempt <= 0 && !IsInvoking ("GameOver")) {
 				Timeover (Camera.main.transform.position);
 			}
 		} else {

@@ -19,6 +19,7 @@ public class RestartButton : MonoBehaviour
 
 	public void Restart(){
 		// The scene is loaded by name, so "demo" must be in the build.
+		Time.timeScale = 1;
 		SceneManager.LoadScene ("demo");
 	}
 }

@@ -19,6 +19,17 @@ public class MenuTests : Play
     }
 
     [Fact]
+    public void TappingSoundMutesAndUnmutes()
+    {
+        Get<MM_Animation>("MM_manager").MenuToSetting();
+        var sound = Get<Toggle>("Canvas/SettingPanel/Sound");
+        sound.isOn = !sound.isOn;
+        Assert.Equal(0, AudioListener.volume);
+        sound.isOn = !sound.isOn;
+        Assert.Equal(1, AudioListener.volume);
+    }
+
+    [Fact]
     public void LevelPagesNumberAndLockTheSlots()
     {
         var levels = Get<LevelSelection>("LevelSelection");

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandardAssets.ImageEffects;
@@ -33,6 +34,22 @@ public class MissionTests : Play
         Assert.True(Shown("HUD/GameOver"));
         Assert.Equal("+12", Txt("HUD/GameOver/Cash"));
         Assert.Equal(12, PlayerPrefs.GetInt("TotalDoller"));
+    }
+
+    [Fact]
+    public void TimeOverPaysOnceAndHomeLeavesTheNextMissionRunning()
+    {
+        var gp = Mission(2);
+        string said = Output(() => Host.Run(60.3f));
+        gp.SetTime();
+        Host.Run(1.1f);
+        gp.Home();
+        Host.Run(0.1f);
+        Assert.Single(Regex.Matches(said, "explosion at"));
+        Assert.Equal("12", Txt("MainMenu/Cash"));
+        Mission(1);
+        Host.Run(1);
+        Assert.Equal("0:01", Txt("HUD/Menu/Time"));
     }
 
     [Fact]
@@ -432,8 +449,8 @@ public class MissionTests : Play
         var gp = Mission(2);
         gp.GameOver();
         Get<RestartButton>("HUD/GameOver/Restart").Restart();
-        Time.timeScale = 1;
-        Host.Run(0.1f);
+        Host.Run(1.02f);
         Assert.Equal("demo", Application.loadedLevelName);
+        Assert.Equal("0:01", Txt("HUD/Menu/Time"));
     }
 }

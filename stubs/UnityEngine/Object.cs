@@ -70,6 +70,11 @@ namespace UnityEngine
             Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
         }
 
+        public bool IsInvoking(string methodName)
+        {
+            return Engine.invokes.Exists(i => i.owner == this && i.method == methodName);
+        }
+
         /// <summary>Runs the routine at once up to its first yield; the engine resumes it later.</summary>
         public Coroutine StartCoroutine(IEnumerator routine)
         {

@@ -1,5 +1,18 @@
-// Stand-in for Unity's UI components (UnityEngine.UI): they hold what the scripts set and read.
+// Stand-in for Unity's UI components (UnityEngine.UI) and their events (UnityEngine.Events): they
+// hold what the scripts set and read.
 using System;
+
+namespace UnityEngine.Events
+{
+    public class UnityEvent<T0>
+    {
+        Action<T0> listeners;
+
+        public void AddListener(Action<T0> call) { listeners += call; }
+
+        public void Invoke(T0 arg0) { listeners?.Invoke(arg0); }
+    }
+}
 
 namespace UnityEngine.UI
 {
@@ -29,18 +42,22 @@ namespace UnityEngine.UI
             set { if (current == value) return; current = value; onValueChanged.Invoke(value); }
         }
 
-        public class SliderEvent
-        {
-            Action<float> listeners;
-
-            public void AddListener(Action<float> call) { listeners += call; }
-
-            internal void Invoke(float value) { listeners?.Invoke(value); }
-        }
+        public class SliderEvent : Events.UnityEvent<float> { }
     }
 
     public class Toggle : Behaviour
     {
-        public bool isOn = true;
+        bool on = true;
+
+        public ToggleEvent onValueChanged = new ToggleEvent();
+
+        /// <summary>A tap flips it; setting a different value fires onValueChanged.</summary>
+        public bool isOn
+        {
+            get { return on; }
+            set { if (on == value) return; on = value; onValueChanged.Invoke(value); }
+        }
+
+        public class ToggleEvent : Events.UnityEvent<bool> { }
     }
 }
