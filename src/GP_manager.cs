@@ -109,8 +109,8 @@ public class GP_manager : MonoBehaviour
 			// 35 = 85 s left, shown as "1:25". The clamp floors a negative remainder at 0.
 			tempt = (60 * PlayerPref.DefuseBombTime) - timer;
 			tempt = Mathf.Clamp (tempt, 0, tempt);
-			minutes = Mathf.Floor (tempt / 60);
-			seconds = tempt % 60;
+			minutes = Mathf.Floor (Mathf.Round (tempt) / 60);
+			seconds = Mathf.Round (tempt) % 60;
 			// The last 10 seconds turn the timer text red. Nothing here turns it back, so it stays
 			// red until the scene reloads.
 			if (tempt <= 10) {
@@ -120,10 +120,10 @@ public class GP_manager : MonoBehaviour
 				Timeover (Camera.main.transform.position);
 			}
 		} else {
-			minutes = Mathf.Floor (timer / 60);
-			seconds = timer % 60;
+			minutes = Mathf.Floor (Mathf.Round (timer) / 60);
+			seconds = Mathf.Round (timer) % 60;
 		}
-		// Seconds are a float, so "{1:00}" rounds. For example, 25.6 is shown as "26".
+		// Seconds are rounded before the split. For example, 25.6 is shown as "0:26" and 59.6 as "1:00".
 		GPMain.TxtTime.text = string.Format("{0:0}:{1:00}", minutes, seconds);
 		// On Android, releasing Back opens the pause panel and freezes time. Pressing it down also
 		// calls the activity's "onQuit" method, on every platform check-free.
@@ -385,14 +385,14 @@ public class GP_manager : MonoBehaviour
 		PlayerPrefs.SetInt("Total " + shottype, k);
 	}
 	/// <summary>
-	/// Adds this mission's seconds to the lifetime total. Calling it twice for one mission counts
-	/// the time twice.
+	/// Adds this mission's seconds to the lifetime total once: the clock is zeroed once counted.
 	/// </summary>
 	public void saveTotalTime()
 	{
 		PlayerPref.TotalTimePlayed = PlayerPrefs.GetFloat("Total Time Played");
 		PlayerPref.TotalTimePlayed += timer;
 		PlayerPrefs.SetFloat("Total Time Played", PlayerPref.TotalTimePlayed);
+		timer = 0;
 	}
 	/// <summary>
 	/// IsGameOver stops Update, so the clock and countdown stop here.
@@ -509,6 +509,8 @@ public class GP_manager : MonoBehaviour
     IEnumerator SetLayerOnAll(int layer, float delay)
     {
         yield return new WaitForSeconds(delay);
+        if (layer == 22 && !PlayerPref.IsZoom)
+            yield break;
         GameObject g = PlayerPref.CurrentGun;
         CrossHairHide();
         g.layer = layer;
@@ -551,8 +553,7 @@ public class GP_manager : MonoBehaviour
     }
     /// <summary>
     /// Mission arrays are indexed by LevelNo - 1, while the scene build index equals LevelNo. This
-    /// needs an object named "AllMissionInfo" in the scene. The unlock count is overwritten here
-    /// without the forward-only check.
+    /// needs an object named "AllMissionInfo" in the scene. The unlock count only moves forward.
     /// </summary>
     public void NextMission()
     {
@@ -561,7 +562,8 @@ public class GP_manager : MonoBehaviour
 		jc.GetStatic<AndroidJavaObject>("currentActivity").Call<string>("buychap", 0);
 		GoogleAdsController.instance.HideBanner();
 		int LevelNo = PlayerPref.MissionNo + 1;
-		PlayerPrefs.SetInt("Total_unlock_levels", PlayerPref.MissionNo + 1);
+		if (PlayerPrefs.GetInt("Total_unlock_levels") <= PlayerPref.MissionNo)
+			PlayerPrefs.SetInt("Total_unlock_levels", PlayerPref.MissionNo + 1);
 		PlayerPref.IsComeFromMenu = true;
 		
 		info = GameObject.Find("AllMissionInfo").gameObject.GetComponent<AllMissionInfo>();

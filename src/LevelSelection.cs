@@ -159,9 +159,11 @@ public class LevelSelection : MonoBehaviour {
 			if (portion_no * Text_levelno.Length + i >= total_level_unlock) {
 
 				lock_ [i].SetActive (true);
+				Text_levelno[i].gameObject.SetActive (false);
 
 			} else {
 				lock_ [i].SetActive (false);
+				Text_levelno[i].gameObject.SetActive (true);
 			}
 
 		}
@@ -179,9 +181,11 @@ public class LevelSelection : MonoBehaviour {
 			if (portion_no * Text_levelno.Length + i >= total_level_unlock) {
 
 				lock_ [i].SetActive (true);
+				Text_levelno[i].gameObject.SetActive (false);
 
 			} else {
 				lock_ [i].SetActive (false);
+				Text_levelno[i].gameObject.SetActive (true);
 			}
 
 		}
@@ -228,9 +232,9 @@ public class LevelSelection : MonoBehaviour {
 			is_car_buyed = true;
 			btn_play_car.sprite = btn_play_car_img [0];
 			btn_buy_car.sprite = btn_buy_car_img [1];
-			// Sprite index 6 is used as the price image for owned cars; car_price_sprite must have
-			// at least 7 entries.
-			car_price_img.sprite = car_price_sprite [6];
+			// An owned car 0 shows its own price sprite, while other owned cars show index 6;
+			// car_price_sprite must have at least 7 entries.
+			car_price_img.sprite = car_price_sprite [carmodel > 0 ? 6 : 0];
 
 			locks.SetActive (false);
 		}

@@ -179,7 +179,7 @@ public class MM_Animation : MonoBehaviour
 
 	public void ShopToStore()
 	{
-		this.status = "Menu";
+		this.status = "Store";
 		this.Store.MoveIn(GUIAnimSystem.eGUIMove.SelfAndChildren);
 		this.Shop.MoveOut(GUIAnimSystem.eGUIMove.SelfAndChildren);
 	}

@@ -442,6 +442,9 @@ public class Quest:MonoBehaviour
             }
         }
 
+        items.RemoveRange(0,items.Count);
+        quest.Clear();
+
         // Counts the quests that have reached 100% but are not yet marked completed.
         // TextTotalQuest shows this count.
         totalquest=0;
@@ -463,7 +466,7 @@ public class Quest:MonoBehaviour
                 }
                 else
                 {
-                    percentage=PlayerPrefs.GetInt("Temp_percentage ="+ totalquest);
+                    percentage=-10;
                 }
                 quest.Add(child.gameObject);
                 // No keeps the original quest index, so it still identifies the quest after
@@ -472,9 +475,6 @@ public class Quest:MonoBehaviour
                 totalquest++;
             }
         }
-
-        items.RemoveRange(0,items.Count);
-        quest.Clear();
 
         items = items.OrderByDescending(w => w.Percentage).ToList();
 

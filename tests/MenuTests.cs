@@ -8,13 +8,20 @@ public class MenuTests : Play
     [Fact]
     public void PanelsOpenAndBackReturnsThenQuits()
     {
-        Get<MM_Animation>("MM_manager").MenuToQuest();
+        var anim = Get<MM_Animation>("MM_manager");
+        anim.MenuToQuest();
         Assert.True(Shown("QuestPanel"));
         Assert.False(Shown("MainMenu"));
 
         Host.Press(KeyCode.Escape);
         Assert.True(Shown("MainMenu"));
         Assert.False(Shown("QuestPanel"));
+
+        anim.MenuToShop();
+        anim.ShopToStore();
+        Assert.DoesNotContain("OutGame", Output(() => Host.Press(KeyCode.Escape)));
+        Assert.True(Shown("MainMenu"));
+        Assert.False(Shown("StorePanel"));
         Assert.Contains("activity OutGame(1)", Output(() => Host.Press(KeyCode.Escape)));
     }
 
@@ -129,7 +136,6 @@ public class MenuTests : Play
         Menu();
         Assert.Equal("01", Txt("MainMenu/QuestCount"));
         var quest = Get<Quest>("Quest");
-        quest.resetQuest();
         Assert.Equal("完成任务  1", Txt("Quest/quest1 (1)/Task"));
         Assert.True(At("Quest/quest1 (1)/Claim").activeSelf);
         Assert.Equal("60%", Txt("Quest/quest1 (2)/Txt_percent"));
@@ -142,6 +148,11 @@ public class MenuTests : Play
         Assert.False(At("Quest/quest1 (1)/Claim").activeSelf);
         Assert.True(At("Quest/quest1 (100)/Completed").activeSelf);
         Assert.Equal("完成任务  1", Txt("Quest/quest1 (100)/Task"));
+
+        Menu();
+        Assert.Equal("完成任务  1", Txt("Quest/quest1 (100)/Task"));
+        Assert.True(At("Quest/quest1 (100)/Completed").activeSelf);
+        Assert.False(At("Quest/quest1 (100)/Claim").activeSelf);
     }
 
     [Fact]

@@ -168,6 +168,8 @@ public class MissionTests : Play
         Mission(4);
         Kill(6);
         Assert.Equal(6, PlayerPrefs.GetInt("Total_unlock_levels"));
+        GP.NextMission();
+        Assert.Equal(6, PlayerPrefs.GetInt("Total_unlock_levels"));
         Menu();
         Mission(5);
         Kill(8);
