@@ -34,10 +34,6 @@ public class MM_Animation : MonoBehaviour
 
 	public GameObject Exit_window;
 
-	public MM_Animation()
-	{
-	}
-
 	private void Awake()
 	{
 		if (base.enabled)

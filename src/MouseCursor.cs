@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public class MouseCursor : MonoBehaviour {
 	
-	public	MouseCursor(){
-		
-	}
-	
 // Use this for initialization
 void Start ()
     {

@@ -6,9 +6,6 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class RestartButton : MonoBehaviour
 {
-	public RestartButton ()
-	{
-	}
 	void Start(){
 		
 	}
