@@ -28,7 +28,7 @@ public class ComputerDestroy : MonoBehaviour {
 
 		// Tweens from 2 to 1 over one second, toggling the screen on each update, and offlcd then
 		// leaves it off.
-		iTween.ValueTo(this.gameObject, iTween.Hash("from", (int)2, "to", (int)1, "time", 1, 
+		iTween.ValueTo(this.gameObject, iTween.Hash("from", 2, "to", 1, "time", 1, 
 			"onupdate", "UpdateMonitor", 
 			"oncomplete", "offlcd"));
 		

@@ -254,7 +254,7 @@ public class GP_manager : MonoBehaviour
 	}
 	private void UpdateArmor(float newvalue)
 	{
-		GPMain.ImgArmor.fillAmount=(float)newvalue;
+		GPMain.ImgArmor.fillAmount=newvalue;
 	}
 	private void armorend()
 	{
@@ -418,7 +418,7 @@ public class GP_manager : MonoBehaviour
 		GPMain.FPSMenu.SetActive(false);
 		// hints needs at least one entry, or indexing fails. GameOver and Pause have the same
 		// requirement.
-		GPGameCompleted.Hint.text = hints[UnityEngine.Random.Range (0, hints.Length)];;
+		GPGameCompleted.Hint.text = hints[UnityEngine.Random.Range (0, hints.Length)];
 		GPGameCompleted.TxtQuest.text =PlayerPref.TotalQuest.ToString();
 		// The reward is 12 plus 2 per kill. For example, 8 kills gives +28. GameOver pays the same
 		// amount.
@@ -527,7 +527,7 @@ public class GP_manager : MonoBehaviour
 
 	public void Amo(int amo, int bulletleft)
 	{
-		GPMain.TxtBulletLeft.text = string.Concat( bulletleft+ "/"+amo);
+		GPMain.TxtBulletLeft.text = bulletleft+ "/"+amo;
 	}
 	public string[] hints;
     public void Replay()
@@ -661,7 +661,7 @@ public class GP_manager : MonoBehaviour
 		GPMain.Minimap.SetActive(false);
         GPMain.FPSMenu.SetActive(false);
         GPGameOver.GameOver.SetActive(true);
-		GPGameOver.Hint.text = hints[UnityEngine.Random.Range (0, hints.Length)];;
+		GPGameOver.Hint.text = hints[UnityEngine.Random.Range (0, hints.Length)];
         GPGameOver.Quest.text = PlayerPref.TotalQuest.ToString();
 		PlayerPref.TotalDoller = PlayerPref.TotalDoller+12+(PlayerPref.KillEnemy*2);
         GPGameOver.Cash.text ="+"+(12+(PlayerPref.KillEnemy*2));

@@ -48,10 +48,9 @@ public class MM_Animation : MonoBehaviour
 	{
 		if (Input.GetKeyUp(KeyCode.Escape))
 		{
-			string text = this.status;
 			// Level selection and shop return without re-enabling Fire. The other panels turn it
 			// back on after their transition.
-			switch (text)
+			switch (this.status)
 			{
 			case "Menu":
 				// Back on the main menu leaves the app rather than moving a panel.
@@ -98,10 +97,7 @@ public class MM_Animation : MonoBehaviour
 		AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		// Needs the Android player. The current activity must define buybanner with one int
 		// argument; 0 is passed.
-		androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity").Call<string>("buybanner", new object[]
-		{
-			0
-		});
+		androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity").Call<string>("buybanner", 0);
 		Debug.Log("dev---ChaPingShow()---21----" + Android_Unity_Ads.chaPing_id);
 		MonoBehaviour.print("START");
 		this.status = "Levelselection";

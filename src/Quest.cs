@@ -164,7 +164,7 @@ public class Quest:MonoBehaviour
         // 754 s becomes 12 minutes.
         float timecount=Mathf.Floor(TotalTime/60);
 
-        int percentage,mission_count,target,count;
+        int percentage,mission_count,target;
 
         // Quests already marked TaskCompleted are skipped, so their saved percentage stays as it
         // was last written.
@@ -241,7 +241,6 @@ public class Quest:MonoBehaviour
                         if(target!=0)
                         {
                             percentage=mission_count*100/target;
-                            count=PlayerPrefs.GetInt("Temp_percentage ="+i);
                             // Capped at 100 so a mission quest never shows more than full
                             // progress.
                             percentage=Mathf.Clamp(percentage,-10,100);
@@ -270,7 +269,6 @@ public class Quest:MonoBehaviour
                         if(target!=0)
                         {
                             percentage=mission_count*100/target;
-                            count=PlayerPrefs.GetInt("Temp_percentage ="+i);
                             percentage=Mathf.Clamp(percentage,-10,100);
                             PlayerPrefs.SetInt("Temp_percentage ="+i,percentage);
                         }
@@ -481,7 +479,7 @@ public class Quest:MonoBehaviour
         LogItems("Sorted");
 
         // Pads to two digits. For example, 7 is shown as "07".
-        TextTotalQuest.text = PlayerPref.TotalQuest.ToString("00") + string.Empty;
+        TextTotalQuest.text = PlayerPref.TotalQuest.ToString("00");
     }
 
 
@@ -521,7 +519,7 @@ public class Quest:MonoBehaviour
 
         LogItems("Sorted");
 
-        TextTotalQuest.text = PlayerPref.TotalQuest.ToString("00") + string.Empty;
+        TextTotalQuest.text = PlayerPref.TotalQuest.ToString("00");
     }
 
     /// <summary>
