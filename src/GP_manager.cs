@@ -604,10 +604,10 @@ public class GP_manager : MonoBehaviour
 		GPGamePause.hint.text = hints[UnityEngine.Random.Range (0, hints.Length)];
 		PlayerPref.IsGamePause = true;
 		// Both bottom variants are hidden first, then the online one is shown.
-		var BOTTOM = GPGamePause.Pause.transform.Find ("Panel").gameObject;
-		BOTTOM.transform.Find ("BOTTOM").gameObject.SetActive (false);
-		BOTTOM.transform.Find ("BOTTOM_withoutnet").gameObject.SetActive (false); 
-		BOTTOM.transform.Find ("BOTTOM").gameObject.SetActive (true);
+		var panel = GPGamePause.Pause.transform.Find ("Panel").gameObject;
+		panel.transform.Find ("BOTTOM").gameObject.SetActive (false);
+		panel.transform.Find ("BOTTOM_withoutnet").gameObject.SetActive (false); 
+		panel.transform.Find ("BOTTOM").gameObject.SetActive (true);
         Time.timeScale = 0;
     }
 	/// <summary>

@@ -147,7 +147,7 @@ public class Quest:MonoBehaviour
         QuestTask[99]= "射击距离 "+ Target[99]+"(米)" ;
 
         // Keys that are missing read as 0, so a fresh install starts every quest at 0%.
-        int num          = PlayerPrefs.GetInt("Total Enemies Kills In All Missions");
+        int killCount    = PlayerPrefs.GetInt("Total Enemies Kills In All Missions");
         int TotalHeadshot= PlayerPrefs.GetInt("Total HeadShot");
         float TotalTime  = PlayerPrefs.GetFloat("Total Time Played");
 
@@ -189,7 +189,7 @@ public class Quest:MonoBehaviour
                         // a target of 30 gives 150. A zero target gives 0 instead of a
                         // divide-by-zero.
                         if(Target[i]!=0)
-                            percentage=num*100/Target[i];
+                            percentage=killCount*100/Target[i];
                         else
                             percentage=0;
                         PlayerPrefs.SetInt("Temp_percentage ="+i,percentage);
@@ -476,7 +476,7 @@ public class Quest:MonoBehaviour
 
         items = items.OrderByDescending(w => w.Percentage).ToList();
 
-        LogItems("Sorted");
+        ShowItems("Sorted");
 
         // Pads to two digits. For example, 7 is shown as "07".
         TextTotalQuest.text = PlayerPref.TotalQuest.ToString("00");
@@ -485,7 +485,7 @@ public class Quest:MonoBehaviour
 
     /// <summary>
     /// Rebuilds the list from the saved percentages and shows it sorted. Completed quests get -10,
-    /// so they sort below every quest in progress and LogItems shows them in the completed state.
+    /// so they sort below every quest in progress and ShowItems shows them in the completed state.
     /// </summary>
     public void resetQuest()
     {
@@ -517,7 +517,7 @@ public class Quest:MonoBehaviour
         // Highest progress first, so quests ready to claim come to the top.
         items = items.OrderByDescending(w => w.Percentage).ToList();
 
-        LogItems("Sorted");
+        ShowItems("Sorted");
 
         TextTotalQuest.text = PlayerPref.TotalQuest.ToString("00");
     }
@@ -546,7 +546,7 @@ public class Quest:MonoBehaviour
     /// quest number. quest and items must have the same length and order, and every panel needs all
     /// of the named children.
     /// </summary>
-    void LogItems(string title)
+    void ShowItems(string title)
     {
         for (int i = 0; i < items.Count; i++)
         {
