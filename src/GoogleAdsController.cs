@@ -24,7 +24,7 @@ public class GoogleAdsController : MonoBehaviour
     private string iosBannerID;
     private string iosRewardVideoAdID;
     private string UmengID;
-    private string vugleID;
+    private string vungleID;
     private string unityID;
 
     [Header("AdsID")]
@@ -253,11 +253,11 @@ public class GoogleAdsController : MonoBehaviour
 
     #endregion RewardBasedVideo
 
-    #region vugle广告
+    #region Vungle广告
 
     public void ShowVungleAD()
     {
-        //播放vugle广告
+        //播放Vungle广告
         Vungle.onAdFinishedEvent += onAdFinishedEvent;
         Vungle.playAd(false, string.Empty, 6);
     }
